@@ -1,0 +1,9 @@
+namespace Timetabler
+{
+    enum CrossoverType
+    {
+        Split,
+        RandomSwapLine,
+        Smart
+    }
+}

@@ -1,0 +1,8 @@
+namespace Timetabler
+{
+    enum MutationType
+    {
+        Regular,
+        Smart
+    }
+}

@@ -1,0 +1,12 @@
+namespace Timetabler
+{
+    enum RoomType
+    {
+        Regular,
+        ComputerLab,
+        Physics,
+        Chem,
+        Gym,
+        Geography
+    }
+}

@@ -1,0 +1,14 @@
+namespace Timetabler
+{
+    enum VrsteProstorija
+        {
+            Regularna,
+            DvoranaZaTZK,
+            GeografijaPovijest,
+            Fizika,
+            Kemija,
+            Likovni,
+            Glazbeni,
+            Informaticka
+        }
+}
