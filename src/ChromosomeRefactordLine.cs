@@ -310,10 +310,10 @@ namespace Timetabler
                 int a = Chromosome.R.Next(35);
                 if (chromo[i, j] == null)
                 {
-                    if (chromo[i, j - 1] != null)
+                    if (j > 0 && chromo[i, j - 1] != null)
                     {
                         a = (a / 7 + 1) * 7 - 1;
-                        while (chromo[i, a] == null) a--;
+                        while (a > 0 && chromo[i, a] == null) a--;
                         if (a == j - 1)
                             continue;
                     }
@@ -619,24 +619,24 @@ namespace Timetabler
                     {
                         pomSatnica.TryGetValue(predmeti[0],out pS);
                         pS.BrojSati--;
-                        pomSatnica.Remove(chromo[i, j].PredajePredmete[0]);
+                        pomSatnica.Remove(predmeti[0]);
                         if (pS.BrojSati != 0)
-                            pomSatnica.Add(chromo[i, j].PredajePredmete[0], pS);
+                            pomSatnica.Add(predmeti[0], pS);
                         indeks = 0;
                     }
                     else
                         do
                         {
                             indeks = R.Next(predmeti.Count);
-                            if (pomSatnica.TryGetValue(chromo[i, j].PredajePredmete[indeks], out pS))
+                            if (pomSatnica.TryGetValue(predmeti[indeks], out pS))
                             {
-                                pomSatnica.Remove(chromo[i, j].PredajePredmete[indeks]);
-                                if (chromo[i, j].PredajePredmete[indeks].ZahtijevanaVrstaProstorije
+                                pomSatnica.Remove(predmeti[indeks]);
+                                if (predmeti[indeks].ZahtijevanaVrstaProstorije
                                     == subchromo[i, j].VrstaProstorije)
                                 {
                                     pS.BrojSati--;
                                     if (pS.BrojSati > 0)
-                                        pomSatnica.Add(chromo[i, j].PredajePredmete[indeks],pS);
+                                        pomSatnica.Add(predmeti[indeks],pS);
 
                                     break;
                                 }
@@ -644,7 +644,7 @@ namespace Timetabler
                                 {
                                     if (pS.BrojSati > 0)
                                     {
-                                        pomSatnica.Add(chromo[i, j].PredajePredmete[indeks], pS);
+                                        pomSatnica.Add(predmeti[indeks], pS);
                                     }
 
                                 }
@@ -653,7 +653,7 @@ namespace Timetabler
                         }
                         while (true);
 
-                    raspored[i, j] = chromo[i, j].PredajePredmete[indeks];
+                    raspored[i, j] = predmeti[indeks];
                 }
             }
         }
@@ -770,7 +770,7 @@ namespace Timetabler
 
                     for (int j = 0; j < this.chromo.GetLength(1); j++)
                     {
-                        if (chromo[p.X, j] == null && chromo[p.X, j - 1] == null)
+                        if (chromo[p.X, j] == null && (j == 0 || chromo[p.X, j - 1] == null))
                             continue;
                         if (p.Y != this.chromo.GetLength(1) - 1)                        //ako na chromosome dalje nisu null - null
                             if ((p.Y + 1) % 7 > 0 && chromo[p.X, j] == null             //a ovdje jest - ovo ne moze biti dobra izmjena
@@ -827,7 +827,7 @@ namespace Timetabler
             {
                 for (int j = 0; j < this.chromo.GetLength(1); j++)
                 {
-                    if (chromo[p.X, j] == null && chromo[p.X, j - 1] == null)
+                    if (chromo[p.X, j] == null && (j == 0 || chromo[p.X, j - 1] == null))
                         continue;
                     if (p.Y != this.chromo.GetLength(1) - 1)                        //ako na chromosome dalje nisu null - null
                         if ((p.Y + 1) % 7 > 0 && chromo[p.X, j] == null             //a ovdje jest - ovo ne moze biti dobra izmjena
