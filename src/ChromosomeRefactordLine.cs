@@ -159,7 +159,7 @@ namespace Timetabler
                 }
                 for (int i = 0; i < this.razredi.Count/2; i++)
                 {
-                    int randBr=Chromosome.R.Next(Parent1.rowClashSum)+this.razredi.Count;
+                    int randBr=Chromosome.R.Next(Parent1.rowClashSum+this.razredi.Count);
 
                     for (int k = 0; k < Parent1.razredi.Count; k++)
                     {
@@ -762,6 +762,8 @@ namespace Timetabler
                     if(!Konflikti.Contains(p))
                         Konflikti.Add(p);
                 }
+                if (Konflikti.Count == 0)
+                    break;
 
                 FinalniNovi = null;
                 //imamo konflikt u razredu i, tjednu j

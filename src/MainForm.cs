@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
@@ -253,6 +254,8 @@ namespace Timetabler
             if (najbolji != null)
                 this.cbRazredRaspored.Items.AddRange(this.populacija.Razredi.GetRange(0, najbolji.raspored.GetLength(0)).ToArray());
             this.cbRazredRaspored.SelectedIndex = Math.Min(Math.Max(odabrani, 0), this.cbRazredRaspored.Items.Count - 1);
+            if (najbolji == null)
+                this.cbRazredRaspored_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         private void cbRazredRaspored_SelectedIndexChanged(object sender, EventArgs e)
@@ -313,7 +316,9 @@ namespace Timetabler
             object[] podaci;
             using (FileStream tok = File.OpenRead(datoteka))
             {
-                podaci = (object[])new BinaryFormatter().Deserialize(tok);
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new SkolaBinder();
+                podaci = (object[])formatter.Deserialize(tok);
             }
             this.populacija = new Population((int)this.nudVelicinaPopulacije.Value);
             this.populacija.Predmeti.AddRange((List<Predmet>)podaci[0]);
@@ -325,6 +330,25 @@ namespace Timetabler
             this.lvStatistika.Items.Clear();
             this.OsvjeziRaspored();
             this.Poruka("Otvoreno: " + datoteka);
+        }
+
+        // Otvori reads only the types that Spremi writes: the school's lists, its classes and their dictionaries.
+        private class SkolaBinder : SerializationBinder
+        {
+            private static readonly List<Type> dopusteniTipovi = new List<Type> {
+                typeof(List<Predmet>), typeof(List<Prostorija>), typeof(List<Profesor>), typeof(List<Razred>),
+                typeof(Predmet), typeof(Prostorija), typeof(Profesor), typeof(Razred), typeof(ProfesorSati), typeof(VrsteProstorija),
+                typeof(Dictionary<Predmet, ProfesorSati>), typeof(Dictionary<Profesor, int>),
+                typeof(KeyValuePair<Predmet, ProfesorSati>), typeof(KeyValuePair<Profesor, int>),
+                EqualityComparer<Predmet>.Default.GetType(), EqualityComparer<Profesor>.Default.GetType() };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type tip = Type.GetType(typeName + ", " + assemblyName);
+                if (!dopusteniTipovi.Contains(tip))
+                    throw new SerializationException("Datoteka sadrži nedopušteni tip: " + typeName);
+                return tip;
+            }
         }
     }
 }

@@ -154,6 +154,15 @@ namespace Timetabler.Tests
                     Assert.Equal(forma.populacija.Razredi[i].Satnica.Count, brojeno.Count);
                 }
                 Assert.True(Nadji<Button>(forma, "btnPoboljsaj").Enabled);
+
+                // a school opened in the same window shows no timetable until it is run
+                string datoteka = Path.GetTempFileName();
+                forma.Spremi(datoteka);
+                forma.Otvori(datoteka);
+                File.Delete(datoteka);
+                foreach (DataGridViewRow redak in mreza.Rows)
+                    foreach (DataGridViewCell celija in redak.Cells)
+                        Assert.Equal("", celija.Value);
             }
         }
 
