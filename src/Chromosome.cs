@@ -18,7 +18,7 @@ namespace Timetabler
         public Prostorija[,] subchromo;
         public Predmet[,] raspored;
         int brKonfliktaProfesora;
-        int Brsoftprek;
+        int brBlagihPrekrsaja;
         int brKonfliktaProstorija;
         float fitness;
         int[] rowClashNo;
@@ -307,7 +307,7 @@ namespace Timetabler
             int z;
             for (z = 0; z < brojPokusaja; z++)
             {
-                int a = Chromosome.R.Next(35);
+                int a = Chromosome.R.Next(size);
                 if (chromo[i, j] == null)
                 {
                     if (j > 0 && chromo[i, j - 1] != null)
@@ -412,10 +412,8 @@ namespace Timetabler
         Prostorija GetRoom(Predmet pred, int slot)
         {
             Prostorija VPr = null;
-            Prostorija p;
-            foreach (Prostorija pr in this.slobodneProstorije[slot])
+            foreach (Prostorija p in this.slobodneProstorije[slot])
             {
-                p = pr;
                 if (p.VrstaProstorije == pred.ZahtijevanaVrstaProstorije)
                 {
                     this.slobodneProstorije[slot].Remove(p);
@@ -427,9 +425,8 @@ namespace Timetabler
             if (VPr == null)
             {
                 int min = 35;
-                foreach (Prostorija pr in this.zauzeteProstorije[slot])
+                foreach (Prostorija p in this.zauzeteProstorije[slot])
                 {
-                    p = pr;
                     if (p.VrstaProstorije == pred.ZahtijevanaVrstaProstorije)
                     {
                         int bp = CountPreklapanja(p, slot);
@@ -456,12 +453,11 @@ namespace Timetabler
         }
         public float GetFitness()
         {
-            List<Profesor> zauzetrPo;
-            List<Prostorija> zauzetPo;
+            List<Profesor> zauzetiProfesori;
             kordKonflikta = new List<Point>();
             kordKonfliktaProstorija = new List<Point>();
             float fit = 0;
-            Brsoftprek = 0;
+            brBlagihPrekrsaja = 0;
             brKonfliktaProstorija = 0;
             brKonfliktaProfesora = 0;
 
@@ -474,22 +470,22 @@ namespace Timetabler
 
             for (int i = 0; i < this.chromo.GetLength(1); i++)
             {
-                zauzetrPo = new List<Profesor>();
+                zauzetiProfesori = new List<Profesor>();
               
 
                 for (int j = 0; j < this.BrojRazreda; j++)
                 {
                     if (chromo[j, i] == null)
                         continue;
-                    if (zauzetrPo.Contains(chromo[j, i]))
+                    if (zauzetiProfesori.Contains(chromo[j, i]))
                     {
                         brKonfliktaProfesora++;
                         rowClashNo[j]++;
                         kordKonflikta.Add(new Point(j, i));
                     }
-                    else zauzetrPo.Add(chromo[j, i]);
+                    else zauzetiProfesori.Add(chromo[j, i]);
                 }
-                colClashNo[i] = zauzetrPo.Count;
+                colClashNo[i] = zauzetiProfesori.Count;
             }
             rowClashSum = 0;
             for (int i = 0; i < razredi.Count; i++)
@@ -503,7 +499,7 @@ namespace Timetabler
             }
 
             findProstorijeKonf();
-            return 1f / ((1 + brKonfliktaProfesora + brKonfliktaProstorija) + (fit / 3f));
+            return 1f / ((1 + brKonfliktaProfesora + brKonfliktaProstorija) + (fit / djeljiteljBlagihPrekrsaja));
         }
         private void findProstorijeKonf()
         {
@@ -536,7 +532,6 @@ namespace Timetabler
         {
             StringBuilder str = new StringBuilder();
             TextWriter writer = new StringWriter(str);
-            List<Profesor> zauzet = new List<Profesor>();
             Dictionary<Profesor, int> prekrsajiProf = new Dictionary<Profesor, int>();
             Dictionary<Prostorija, int> prekrsajiProst = new Dictionary<Prostorija, int>();
             writer.WriteLine("Dobrota: " + Fitness.ToString());
@@ -563,7 +558,7 @@ namespace Timetabler
                 }
 
             }
-            writer.WriteLine("Broj prekršaja blagih zahtjeva: " + Brsoftprek);
+            writer.WriteLine("Broj prekršaja blagih zahtjeva: " + brBlagihPrekrsaja);
             writer.WriteLine("Broj prekršaja kod prostorija: " + brKonfliktaProstorija);
             if (kordKonfliktaProstorija != null)
             {
@@ -590,13 +585,13 @@ namespace Timetabler
             return str.ToString();
         }
         /// <summary>
-        /// Consttructs the table, from matrix --> nasty!
+        /// Constructs the table, from matrix --> nasty!
         /// </summary>
         private void StvoriRaspored()
         {
             Dictionary<Predmet, ProfesorSati> pomSatnica;
             Random R = new Random();
-            ProfesorSati pS = new ProfesorSati();
+            ProfesorSati pS;
             this.findProstorijeKonf();
             this.SrediProstorije();
 
@@ -673,13 +668,13 @@ namespace Timetabler
                         && razredi[ClassNum].SatiTjednoKodProfesora(chromo[ClassNum,i])<=3)
                     {
                         penalty += 0.0662f;
-                        Brsoftprek++;
+                        brBlagihPrekrsaja++;
                     }
                     else if (vecPred.Contains(raspored[ClassNum, i])
                         && vecPred.IndexOf(raspored[ClassNum, i]) != vecPred.LastIndexOf(raspored[ClassNum, i]))
                     {
                         penalty += 0.0662f;
-                        Brsoftprek++;
+                        brBlagihPrekrsaja++;
                     }
                     else
                         if (vecPred.Contains(raspored[ClassNum, i])
@@ -688,7 +683,7 @@ namespace Timetabler
                             && i / 7 == (i - 1) / 7)
                         {
                             penalty += 0.0662f;
-                            Brsoftprek++;
+                            brBlagihPrekrsaja++;
                         }
                         else
                             if (vecPred.Contains(raspored[ClassNum, i])
@@ -697,7 +692,7 @@ namespace Timetabler
                             && i / 7 == (i - 1) / 7)
                             {
                                 penalty += 0.0162f;
-                                Brsoftprek++;
+                                brBlagihPrekrsaja++;
                             }
 
                     if (raspored[ClassNum, i] != null)
@@ -708,17 +703,16 @@ namespace Timetabler
                     ProfesorSati pr;
                     foreach (Predmet p in vecPred)
                     {
-                        pr = new ProfesorSati();
                         this.razredi[ClassNum].Satnica.TryGetValue(p, out pr);
                         if (this.SameSubjectDayAfter(p, i, ClassNum) && pr.BrojSati <= 3)
                         {
                             penalty += 0.0362f;
-                            Brsoftprek++;
+                            brBlagihPrekrsaja++;
                         }
                         else if (this.SameSubjectDayAfter(p, i, ClassNum) && pr.BrojSati<=7)
                         {
                             penalty += 0.0166f;
-                            Brsoftprek++;
+                            brBlagihPrekrsaja++;
                         }
                             
                      
@@ -747,14 +741,14 @@ namespace Timetabler
         /// </summary>
         public void Improve()
         {
-            List<Chromosome> NabavljaciNovih=new List<Chromosome>();
+            List<Chromosome> Kandidati=new List<Chromosome>();
             List<Point> Konflikti;
             double MaxFitness=this.Fitness;
             Chromosome FinalniNovi;
             double maximalniDobri = 0;
             do
             {
-                NabavljaciNovih.Clear();
+                Kandidati.Clear();
                 Konflikti = new List<Point>();
                 Konflikti.AddRange(kordKonflikta);
                 foreach(Point p in this.kordKonfliktaProstorija)
@@ -789,7 +783,7 @@ namespace Timetabler
                         subchromo[p.X, j] = pr;
 
                         //ako je fit bolji - stavi kao novog glavnog    ali prvo ja mogu samo ispitati fitness buduceg kromosoma koji imam
-                        NabavljaciNovih.Add(new Chromosome(this));
+                        Kandidati.Add(new Chromosome(this));
 
                         pro = chromo[p.X, p.Y];
                         chromo[p.X, p.Y] = chromo[p.X, j];
@@ -801,7 +795,7 @@ namespace Timetabler
                         subchromo[p.X, j] = pr;
                     }
                 }
-                foreach (Chromosome cr in NabavljaciNovih)
+                foreach (Chromosome cr in Kandidati)
                 {
                     if (cr.Fitness > maximalniDobri)
                     {
@@ -873,7 +867,7 @@ namespace Timetabler
         public int RoomConflictNo
         { get { return this.brKonfliktaProstorija; } }
         public int SoftConflictNo
-        { get { return Brsoftprek; } }
+        { get { return brBlagihPrekrsaja; } }
         #endregion
 
         public bool Feasible
