@@ -51,13 +51,13 @@ namespace Timetabler
             Chromosome.MutationType = this.mutation;
             for (int i = 0; i < this.Size; i++)
             {
-                Chromosome item = new Chromosome(this.razredi, this.profesori, this.prostorije);
-                this.fitnessSum += item.Fitness;
-                if (item.Fitness > this.fitnessMax)
+                Chromosome chromosome = new Chromosome(this.razredi, this.profesori, this.prostorije);
+                this.fitnessSum += chromosome.Fitness;
+                if (chromosome.Fitness > this.fitnessMax)
                 {
-                    this.fitnessMax = item.Fitness;
+                    this.fitnessMax = chromosome.Fitness;
                 }
-                this.Pop.Add(item);
+                this.Pop.Add(chromosome);
             }
             this.Pop.Sort();
             this.Pop.Reverse();
@@ -69,56 +69,56 @@ namespace Timetabler
 
         public double IterateToNextGeneration()
         {
-            List<Chromosome> item = new List<Chromosome>();
+            List<Chromosome> nextGeneration = new List<Chromosome>();
             this.fitnessSum = 0f;
             this.fitnessMax = 0f;
-            int num = 0;
+            int eliteCount = 0;
             if (this.elitism)
             {
-                item.Add(this.Pop[0]);
+                nextGeneration.Add(this.Pop[0]);
                 this.fitnessSum += this.Pop[0].Fitness;
-                item.Add(this.Pop[1]);
+                nextGeneration.Add(this.Pop[1]);
                 this.fitnessSum += this.Pop[1].Fitness;
-                item.Add(this.Pop[2]);
+                nextGeneration.Add(this.Pop[2]);
                 this.fitnessSum += this.Pop[2].Fitness;
-                item.Add(this.Pop[3]);
+                nextGeneration.Add(this.Pop[3]);
                 this.fitnessSum += this.Pop[3].Fitness;
-                num = 4;
+                eliteCount = 4;
             }
-            Chromosome theBest = this.Pop[0];
-            for (int i = 0; i < (this.Pop.Count - num); i++)
+            Chromosome previousBest = this.Pop[0];
+            for (int i = 0; i < (this.Pop.Count - eliteCount); i++)
             {
-                List<Chromosome> list2 = new List<Chromosome>();
+                List<Chromosome> tournament = new List<Chromosome>();
                 for (int k = 0; k < 6; k++)
                 {
-                    list2.Add(this.Pop[this.R.Next(this.Pop.Count)]);
+                    tournament.Add(this.Pop[this.R.Next(this.Pop.Count)]);
                 }
-                list2.Sort();
-                list2.Reverse();
-                item.Add(new Chromosome(list2[0], list2[1]));
-                this.fitnessSum += item[item.Count - 1].Fitness;
-                if (item[item.Count - 1].Fitness > this.fitnessMax)
+                tournament.Sort();
+                tournament.Reverse();
+                nextGeneration.Add(new Chromosome(tournament[0], tournament[1]));
+                this.fitnessSum += nextGeneration[nextGeneration.Count - 1].Fitness;
+                if (nextGeneration[nextGeneration.Count - 1].Fitness > this.fitnessMax)
                 {
-                    this.fitnessMax = item[item.Count - 1].Fitness;
-                    this.TheBest = item[item.Count - 1];
+                    this.fitnessMax = nextGeneration[nextGeneration.Count - 1].Fitness;
+                    this.TheBest = nextGeneration[nextGeneration.Count - 1];
                 }
                 this.ThisGenerationBest = this.TheBest.Fitness;
-                if ((theBest != null) && (this.TheBest.Fitness < theBest.Fitness))
+                if ((previousBest != null) && (this.TheBest.Fitness < previousBest.Fitness))
                 {
-                    this.TheBest = theBest;
+                    this.TheBest = previousBest;
                 }
             }
-            this.Pop = item;
+            this.Pop = nextGeneration;
             this.Pop.Sort();
             this.Pop.Reverse();
-            return (double) this.fitnessMax;
+            return this.fitnessMax;
         }
 
         public float FitnessAvg
         {
             get
             {
-                return (this.fitnessSum / ((float) this.Pop.Count));
+                return (this.fitnessSum / this.Pop.Count);
             }
         }
 
@@ -126,12 +126,12 @@ namespace Timetabler
         {
             get
             {
-                int num = 0;
+                int sum = 0;
                 foreach (Chromosome chromosome in this.Pop)
                 {
-                    num += chromosome.ConflictNo;
+                    sum += chromosome.ConflictNo;
                 }
-                return (((float) num) / ((float) this.Pop.Count));
+                return (((float) sum) / this.Pop.Count);
             }
         }
 
@@ -139,12 +139,12 @@ namespace Timetabler
         {
             get
             {
-                int num = 0;
+                int sum = 0;
                 foreach (Chromosome chromosome in this.Pop)
                 {
-                    num += chromosome.RoomConflictNo;
+                    sum += chromosome.RoomConflictNo;
                 }
-                return (((float) num) / ((float) this.Pop.Count));
+                return (((float) sum) / this.Pop.Count);
             }
         }
 
@@ -152,12 +152,12 @@ namespace Timetabler
         {
             get
             {
-                int num = 0;
+                int sum = 0;
                 foreach (Chromosome chromosome in this.Pop)
                 {
-                    num += chromosome.SoftConflictNo;
+                    sum += chromosome.SoftConflictNo;
                 }
-                return (((float) num) / ((float) this.Pop.Count));
+                return (((float) sum) / this.Pop.Count);
             }
         }
 
