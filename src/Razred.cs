@@ -89,21 +89,20 @@ namespace Timetabler
 
         public List<Predmet> PredmetiKodProfesora(Profesor prof)
         {
-            List<Predmet> predmedi = new List<Predmet>();
+            List<Predmet> predmeti = new List<Predmet>();
 
             ProfesorSati ps;
-            ps = new ProfesorSati();
             
             foreach (Predmet p in satnica.Keys)
             {
                 if (satnica.TryGetValue(p,out ps))
                 {
                     if (ps.Profesor == prof)
-                        predmedi.Add(p);
+                        predmeti.Add(p);
                 }
             }
 
-            return predmedi;
+            return predmeti;
         }
     }
 }
